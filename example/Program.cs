@@ -3,7 +3,7 @@ using UnityEngine;
 
 public static class Program
 {
-    // The renderer first: Awake looks it up.
+    // Renderer first: Awake looks it up.
     public static (GameObject, TerrainGapFill, Material) Build()
     {
         var block = new GameObject();
@@ -19,9 +19,13 @@ public static class Program
         for (int frame = 1; frame <= 30; frame++)
         {
             if (frame == 15)
+            {
                 gapFill.Blink();
+            }
             if (frame == 25)
+            {
                 block.SetActive(false);
+            }
             Time.Step(0.1f);
             Console.WriteLine($"{frame}: {material.color.a:0.00}");
         }

@@ -1,4 +1,4 @@
-// A plain stand-in for the Unity engine: what this project calls, and the engine's own part.
+// A plain stand-in for the Unity engine: what this project calls, and the engine's part.
 global using Mathf = System.MathF;
 using System.Collections;
 using System.Collections.Generic;
